@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using BTLocalizerGUI.LocalizerWCF;
 using CalraVia.GUI.Template.v2;
 using System.Collections.Generic;
-using Janus.Windows.UI.Dock;
-using DevComponents.DotNetBar;
-using Janus.Windows.UI.Tab;
 using System.ServiceModel;
 
 

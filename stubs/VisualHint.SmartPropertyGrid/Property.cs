@@ -119,14 +119,10 @@ namespace VisualHint.SmartPropertyGrid
         /// <summary>
         /// Creates a value.
         /// </summary>
-        public PropertyValue(Type type, object value)
+        public PropertyValue(object value)
         {
-            Type = type;
             Value = value;
         }
-
-        /// <summary>Type of the value.</summary>
-        public Type Type { get; private set; }
 
         /// <summary>The value.</summary>
         public object Value { get; set; }
@@ -146,13 +142,9 @@ namespace VisualHint.SmartPropertyGrid
     /// </summary>
     public class PropertyFeel
     {
-        internal PropertyFeel(string name)
+        internal PropertyFeel()
         {
-            Name = name;
         }
-
-        /// <summary>Registered name.</summary>
-        public string Name { get; private set; }
     }
 
     /// <summary>

@@ -31,7 +31,7 @@ namespace VisualHint.SmartPropertyGrid
             DrawManager = new DotnetDrawManager();
             foreach (string feel in new string[] { "button", "maskededit" })
             {
-                _feels.Add(feel, new PropertyFeel(feel));
+                _feels.Add(feel, new PropertyFeel());
             }
         }
 
@@ -79,7 +79,7 @@ namespace VisualHint.SmartPropertyGrid
         public PropertyEnumerator AppendManagedProperty(PropertyEnumerator parent, int id, string label, System.Type type, object value, string comment)
         {
             Property property = new Property(id, label);
-            property.Value = new PropertyValue(type, value);
+            property.Value = new PropertyValue(value);
             property.Comment = comment;
             parent.Property.Children.Add(property);
             Invalidate();

@@ -72,8 +72,10 @@ namespace calravia.common.BTLocalizer
         [ComVisible(false)]
         public void ShowDialog(BTThemeParser themeParser, string brandCode, string title, IWin32Window parentWindow, int width, int height, List<Device> devices, string packageID, string languageID, string fwVersion, string unzipPath, string themeZipWorkingFolder, string GUIlanguage, string clientLogPath)
         {
-            // Each call replaces the previous form, so later queries read only the most recently
-            // shown dialog.
+            // Each call disposes and replaces the previous form, so later queries read only the
+            // most recently shown dialog.
+            if(GUI != null)
+                GUI.Dispose();
             GUI = new BTLocalizerGUI(themeParser, brandCode, devices, packageID, languageID, fwVersion, unzipPath, themeZipWorkingFolder, GUIlanguage, clientLogPath);
             GUI.StartPosition = FormStartPosition.CenterParent;
             GUI.Size = new System.Drawing.Size(width, height);
@@ -94,6 +96,8 @@ namespace calravia.common.BTLocalizer
         {
             // Same steps as ShowDialog, plus the flag that decides whether the form offers a
             // cancel button.
+            if(GUI != null)
+                GUI.Dispose();
             GUI = new BTLocalizerGUI(themeParser, brandCode, devices, packageID, languageID, fwVersion, unzipPath, themeZipWorkingFolder, GUIlanguage, clientLogPath, showCancel);
             GUI.StartPosition = FormStartPosition.CenterParent;
             GUI.Size = new System.Drawing.Size(width, height);

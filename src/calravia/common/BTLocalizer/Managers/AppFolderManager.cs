@@ -97,6 +97,11 @@ namespace calravia.common.BTLocalizer.Managers
         {
             lock(plock)
             {
+                // Another thread may have finished the setup while this one waited for the lock.
+                if(inited)
+                {
+                    return;
+                }
                 // The base path is CommonApplicationData\Brand\SoftwareNameWithVersion. Only the
                 // tmp folder under it is registered, and it is flagged temporary.
                 AppDataFolder_BTLocalization = System.IO.Path.Combine(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), AppAttributes.Brand), AppAttributes.SoftwareNameWithVersion);

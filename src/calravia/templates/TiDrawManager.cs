@@ -80,8 +80,7 @@ namespace calravia.templates
 
                 // Rectangle.IsEmpty is true only when X, Y, Width and Height are all zero. An
                 // intersection that just touches the clip edge can therefore reach this point with
-                // zero height. Raising the height to 1 keeps the LinearGradientBrush constructor
-                // from throwing, since it rejects a zero width or height.
+                // zero height. Raising the height to 1 gives the fill below a visible height.
                 if (intersectRect.Height == 0)
                 {
                     intersectRect.Height = 1;
@@ -91,7 +90,7 @@ namespace calravia.templates
                 // flat WhiteSmoke fill.
                 if (!enumerator.Property.Enabled)
                 {
-                    br = new LinearGradientBrush(intersectRect, Color.LightGray, Color.WhiteSmoke, LinearGradientMode.Horizontal);
+                    br = new LinearGradientBrush(rect, Color.LightGray, Color.WhiteSmoke, LinearGradientMode.Horizontal);
                 }
                 else
                 {
@@ -130,7 +129,7 @@ namespace calravia.templates
                 }
 
                 // This is the same zero-size case as in the value background, but here the row is
-                // skipped rather than grown, because the gradient brushes below would throw.
+                // skipped rather than grown.
                 if (intersectRect.Height == 0 || intersectRect.Width == 0)
                 {
                     return;
@@ -147,12 +146,12 @@ namespace calravia.templates
                     }
                     else
                     {
-                        br = new LinearGradientBrush(intersectRect, Color.WhiteSmoke, Color.LightGray, LinearGradientMode.BackwardDiagonal);
+                        br = new LinearGradientBrush(rect, Color.WhiteSmoke, Color.LightGray, LinearGradientMode.BackwardDiagonal);
                     }
                 }
                 else
                 {
-                    br = new LinearGradientBrush(intersectRect, Color.WhiteSmoke, Color.FromArgb(195, 218, 249), LinearGradientMode.BackwardDiagonal);
+                    br = new LinearGradientBrush(rect, Color.WhiteSmoke, Color.FromArgb(195, 218, 249), LinearGradientMode.BackwardDiagonal);
                 }
 
                 graphics.FillRectangle(br, intersectRect);
@@ -248,6 +247,10 @@ namespace calravia.templates
         {
             Font f = (this._useBoldFontForCategories) ? new Font(Grid.Font, FontStyle.Bold) : Grid.Font;
             Win32Calls.DrawText(graphics, enumSelf.Property.DisplayName, ref labelRect, f, textColor, DT_END_ELLIPSIS | DT_NOPREFIX | DT_SINGLELINE | DT_VCENTER);
+            if (this._useBoldFontForCategories)
+            {
+                f.Dispose();
+            }
         }
 
         /// <summary>
@@ -283,6 +286,10 @@ namespace calravia.templates
                 textColor = Color.Black;
             }
             Win32Calls.DrawText(graphics, enumSelf.Property.DisplayName, ref labelRect, f, textColor, DT_END_ELLIPSIS | DT_NOPREFIX | DT_SINGLELINE | DT_VCENTER);
+            if (this._useBoldFontForCategories)
+            {
+                f.Dispose();
+            }
         }
         
         /// <summary>
@@ -295,11 +302,12 @@ namespace calravia.templates
             Brush br = null;
             try
             {
-                // When the comment area lies outside the clip bounds, the intersection has zero
-                // size and the gradient brush constructor throws. The empty catch then leaves the
-                // area unpainted.
+                // The gradient spans the whole comment area rather than its clipped part, so a
+                // partial repaint keeps the same colours at the same positions. An empty comment
+                // area makes the gradient brush constructor throw, and the empty catch then leaves
+                // it unpainted.
                 Rectangle intersectRect = Rectangle.Intersect(commentRect, Rectangle.Round(graphics.ClipBounds));
-                br = new LinearGradientBrush(intersectRect, Color.WhiteSmoke, Color.LightGray, LinearGradientMode.Vertical);
+                br = new LinearGradientBrush(commentRect, Color.WhiteSmoke, Color.LightGray, LinearGradientMode.Vertical);
                 graphics.FillRectangle(br, commentRect);
                 // DrawRectangle outlines Width+1 by Height+1 pixels, so shrinking by one keeps the
                 // border inside the area: a 200x50 area gets a border covering exactly 200x50
@@ -395,6 +403,7 @@ namespace calravia.templates
 
                 pen = new Pen(borderColor);
                 graphics.DrawRectangle(pen, signRect);
+                pen.Dispose();
 
                 pen = new Pen(Color.Black);
                 // The sign is a 5-pixel minus through the box centre, plus a vertical bar when

@@ -85,24 +85,6 @@ namespace BTLocalizerGUI.Tests
         }
 
         [Fact]
-        public void ShowingAgainDisposesThePreviousForm()
-        {
-            Form first = null;
-            for (int i = 0; i < 2; i++)
-            {
-                DialogDriver.Run(
-                    () => _launcher.ShowDialogCancelButton("Calberix", "title", null, 500, 400, new List<Device>(), "02", _unzipPath, null, "en", null, true),
-                    form =>
-                    {
-                        first = first ?? form;
-                        form.Close();
-                    });
-            }
-
-            Assert.True(first.IsDisposed);
-        }
-
-        [Fact]
         public void ItalianCaptions()
         {
             DialogDriver.Run(

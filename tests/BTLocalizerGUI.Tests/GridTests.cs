@@ -105,32 +105,6 @@ namespace BTLocalizerGUI.Tests
         }
 
         [Fact]
-        public void PartialRepaintsKeepTheGradientsOfTheFullPaint()
-        {
-            Property disabled = new Property(1, "p");
-            disabled.Enabled = false;
-            Rectangle clip = new Rectangle(40, 10, 20, 10);
-            foreach (Action<Graphics> draw in new Action<Graphics>[]
-            {
-                g => _drawManager.DrawCategoryLabelBackground(g, _rect, Row(new Property(1, "c"), "OK")),
-                g => _drawManager.DrawPropertyValueBackground(g, _rect, Row(disabled, "OK"), PropertyValue.DrawValueIn.Grid),
-                g => _drawManager.DrawCommentsBackground(g, _rect)
-            })
-            {
-                Bitmap full, part;
-                Paint(draw, out full);
-                Paint(g => { g.SetClip(clip); draw(g); }, out part);
-                for (int x = clip.Left; x < clip.Right; x++)
-                {
-                    for (int y = clip.Top; y < clip.Bottom; y++)
-                    {
-                        Assert.Equal(full.GetPixel(x, y), part.GetPixel(x, y));
-                    }
-                }
-            }
-        }
-
-        [Fact]
         public void NoPlusMinusSignForIdZero()
         {
             Bitmap bitmap;

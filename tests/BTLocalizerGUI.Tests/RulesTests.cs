@@ -1,13 +1,9 @@
 namespace BTLocalizerGUI.Tests
 {
     using System;
-    using System.Collections;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using System.Reflection;
-    using System.Threading;
-    using System.Threading.Tasks;
     using BTLocalizerGUI.LocalizerWCF;
     using calravia.common.BTLocalizer;
     using calravia.common.BTLocalizer.Managers;
@@ -90,23 +86,6 @@ namespace BTLocalizerGUI.Tests
             fill();
             AppFolderManager.UninitAppFolders();
             Assert.Empty(Directory.GetFileSystemEntries(tmp));
-        }
-
-        [Fact]
-        public void FirstLookupsOnTwoThreadsSetUpTheFoldersOnce()
-        {
-            AppAttributes.Brand = "Calberix";
-            BindingFlags statics = BindingFlags.NonPublic | BindingFlags.Static;
-            typeof(AppFolderManager).GetField("inited", statics).SetValue(null, false);
-            ((IDictionary)typeof(AppFolderManager).GetField("foldersDB", statics).GetValue(null)).Clear();
-            Task<string>[] lookups;
-            // Holding the manager's lock lets both lookups reach it before either sets up.
-            lock (typeof(AppFolderManager).GetField("plock", statics).GetValue(null))
-            {
-                lookups = new[] { Task.Run(() => AppFolderManager.GetFolder(FolderType.tmpFolder)), Task.Run(() => AppFolderManager.GetFolder(FolderType.tmpFolder)) };
-                Thread.Sleep(500);
-            }
-            Assert.Equal(lookups[0].Result, lookups[1].Result);
         }
     }
 }

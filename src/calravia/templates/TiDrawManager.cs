@@ -302,13 +302,13 @@ namespace calravia.templates
             Brush br = null;
             try
             {
-                // The gradient spans the whole comment area rather than its clipped part, so a
-                // partial repaint keeps the same colours at the same positions. An empty comment
+                // The gradient spans the whole comment area and only its clipped part is filled, so
+                // a partial repaint keeps the same colours at the same positions. An empty comment
                 // area makes the gradient brush constructor throw, and the empty catch then leaves
                 // it unpainted.
                 Rectangle intersectRect = Rectangle.Intersect(commentRect, Rectangle.Round(graphics.ClipBounds));
                 br = new LinearGradientBrush(commentRect, Color.WhiteSmoke, Color.LightGray, LinearGradientMode.Vertical);
-                graphics.FillRectangle(br, commentRect);
+                graphics.FillRectangle(br, intersectRect);
                 // DrawRectangle outlines Width+1 by Height+1 pixels, so shrinking by one keeps the
                 // border inside the area: a 200x50 area gets a border covering exactly 200x50
                 // pixels.

@@ -23,17 +23,17 @@ namespace calravia.common.BTLocalizer
             devs.Add(d);
 
             string fw = "02";
-            string appLogPath = @"c:\temp";
-            string clientLogPath = @"c:\temp";
+            string unzipPath = @"c:\temp";
+            string themeZipWorkingFolder = @"c:\temp";
             string guiLanguage = "it";
 
 
-            BTLocalizerGUI GUI = new BTLocalizerGUI("Calberix", devs, null, null, fw, appLogPath, clientLogPath, guiLanguage, @"C:\temp",true);
+            BTLocalizerGUI GUI = new BTLocalizerGUI("Calberix", devs, null, null, fw, unzipPath, themeZipWorkingFolder, guiLanguage, @"C:\temp",true);
              GUI.ShowDialog();
 
              // Because the dialog is modal, this second form opens only after the first one
              // closes.
-             GUI = new BTLocalizerGUI("Calberix", devs, null, null, fw, appLogPath, clientLogPath, guiLanguage, @"C:\temp",true);
+             GUI = new BTLocalizerGUI("Calberix", devs, null, null, fw, unzipPath, themeZipWorkingFolder, guiLanguage, @"C:\temp",true);
             GUI.ShowDialog();
         }
     }

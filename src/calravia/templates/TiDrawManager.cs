@@ -141,8 +141,7 @@ namespace calravia.templates
                 {
                     if (this.Grid.GridContainsFocus || enumSelf.Property.InPlaceCtrlInAction != null)
                     {
-                        Color bkColor = this.Grid.SelectedBackColor;
-                        br = new SolidBrush(bkColor);
+                        br = new SolidBrush(this.Grid.SelectedBackColor);
                     }
                     else
                     {
@@ -203,8 +202,7 @@ namespace calravia.templates
                     {
                         if (this.Grid.GridContainsFocus || enumSelf.Property.InPlaceCtrlInAction != null)
                         {
-                            Color bkColor = this.Grid.SelectedBackColor;
-                            br = new SolidBrush(bkColor);
+                            br = new SolidBrush(this.Grid.SelectedBackColor);
                         }
                         else
                         {

@@ -158,19 +158,15 @@ namespace calravia.common.BTLocalizer
 
         private string getFileForDeviceDescription(FileForDevice f)
         {
-            string ret = string.Empty;
             // A name "a" with version "1" gives "a;1".
-            ret = f.Name + ";" + f.Version;
-            return ret;
+            return f.Name + ";" + f.Version;
         }
 
         private string getSupportedLanguageDescription(SupportedLanguage l)
         {
-            string ret = string.Empty;
             // getDefaultLanguage reads these tokens by position, so the field order here must not
             // change.
-            ret = l.Id + ";" + l.Default + ";" + l.FontPc + ";" + l.DimFontPC + ";" + l.Direction + ";" + l.Order + ";" + BTLocalizerUtils.getUnicodeRangeDescription(l.UnicodeRange);
-            return ret;
+            return l.Id + ";" + l.Default + ";" + l.FontPc + ";" + l.DimFontPC + ";" + l.Direction + ";" + l.Order + ";" + BTLocalizerUtils.getUnicodeRangeDescription(l.UnicodeRange);
         }
 
         private string getUnicodeRangeDescription(List<string> uranges)

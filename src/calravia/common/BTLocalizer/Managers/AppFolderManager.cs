@@ -124,8 +124,7 @@ namespace calravia.common.BTLocalizer.Managers
             }
             // Only FolderType.tmpFolder is registered, so any other type throws
             // KeyNotFoundException.
-            Folder fld = foldersDB[folder];
-            return fld.Path;
+            return foldersDB[folder].Path;
         }
 
         /// <summary>
